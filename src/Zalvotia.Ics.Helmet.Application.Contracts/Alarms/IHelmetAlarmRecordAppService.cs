@@ -1,0 +1,5 @@
+using Zalvotia.Ics.Helmet.Alarms.Dtos;
+
+namespace Zalvotia.Ics.Helmet.Alarms;
+
+public interface IHelmetAlarmRecordAppService : IReadOnlyAppService<HelmetAlarmRecordDto, Guid, HelmetAlarmRecordRequestDto>;

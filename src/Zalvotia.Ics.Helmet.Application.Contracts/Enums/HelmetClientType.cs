@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.Helmet.Enums;
+
+public enum HelmetClientType
+{
+    Worker,
+    Manager
+}

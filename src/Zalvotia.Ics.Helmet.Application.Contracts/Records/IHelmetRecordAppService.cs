@@ -1,0 +1,8 @@
+using Zalvotia.Ics.Helmet.Records.Dtos;
+
+namespace Zalvotia.Ics.Helmet.Records;
+
+public interface IHelmetRecordAppService : IReadOnlyAppService<HelmetRecordDto, Guid, PagedAndSortedResultRequestDto>
+{
+    Task<ListResultDto<HelmetLngLatDto>> GetAllListAsync(HelmetRecordRequestDto input);
+}
