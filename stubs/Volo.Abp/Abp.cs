@@ -1,11 +1,10 @@
-// Stand-in for the ABP framework (Volo.Abp.*, not served here): only the members that this module calls.
+// Stand-in for the ABP framework (Volo.Abp.*), only the members this module calls.
 using System.Linq.Dynamic.Core;
 using System.Reflection;
 using Mapster;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ApplicationModels;
-using Microsoft.AspNetCore.Mvc.ApplicationParts;
 using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Volo.Abp.Modularity;
@@ -14,7 +13,7 @@ namespace Volo.Abp
 {
     public class RemoteServiceAttribute(bool isEnabled = true) : Attribute
     {
-        public bool IsEnabled { get; } = isEnabled;
+        public bool IsEnabled => isEnabled;
 
         public string Name { get; set; }
     }
@@ -24,7 +23,7 @@ namespace Volo.Abp.Modularity
 {
     public class DependsOnAttribute(params Type[] types) : Attribute
     {
-        public Type[] Types { get; } = types;
+        public Type[] Types => types;
     }
 
     public record ServiceConfigurationContext(IServiceCollection Services);
@@ -51,44 +50,36 @@ namespace Microsoft.Extensions.DependencyInjection
 {
     public static class AbpServiceCollectionExtensions
     {
-        public static IServiceCollection AddApplication<TStartupModule>(this IServiceCollection services) where TStartupModule : AbpModule
+        public static void AddApplication<TStartupModule>(this IServiceCollection services)
         {
             var modules = new List<AbpModule>();
-            AddModule(typeof(TStartupModule), modules);
+            void AddModule(Type moduleType)
+            {
+                if (modules.All(module => module.GetType() != moduleType))
+                {
+                    foreach (var dependency in moduleType.GetCustomAttribute<DependsOnAttribute>()?.Types ?? [])
+                    {
+                        AddModule(dependency);
+                    }
+                    modules.Add((AbpModule)Activator.CreateInstance(moduleType));
+                }
+            }
+            AddModule(typeof(TStartupModule));
             var context = new ServiceConfigurationContext(services);
             foreach (var module in modules)
             {
                 module.Services = services;
-                foreach (var type in module.GetType().Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract))
+                foreach (var type in module.GetType().Assembly.GetTypes().Where(t => !t.IsAbstract && t.GetInterface("I" + t.Name) != null))
                 {
-                    if (type.GetInterface("I" + type.Name) is { } service)
-                    {
-                        services.AddTransient(service, type);
-                    }
+                    services.AddTransient(type.GetInterface("I" + type.Name), type);
                 }
             }
             modules.ForEach(module => module.PreConfigureServices(context));
             modules.ForEach(module => module.ConfigureServices(context));
-            return services;
-        }
-
-        private static void AddModule(Type moduleType, List<AbpModule> modules)
-        {
-            if (modules.Any(module => module.GetType() == moduleType))
-            {
-                return;
-            }
-            foreach (var dependency in moduleType.GetCustomAttribute<DependsOnAttribute>()?.Types ?? [])
-            {
-                AddModule(dependency, modules);
-            }
-            modules.Add((AbpModule)Activator.CreateInstance(moduleType));
         }
 
         public static IMvcBuilder AddApplicationPartIfNotExists(this IMvcBuilder mvcBuilder, Assembly assembly) =>
-            mvcBuilder.PartManager.ApplicationParts.OfType<AssemblyPart>().Any(part => part.Assembly == assembly)
-                ? mvcBuilder
-                : mvcBuilder.AddApplicationPart(assembly);
+            mvcBuilder.PartManager.ApplicationParts.Any(part => part.Name == assembly.GetName().Name) ? mvcBuilder : mvcBuilder.AddApplicationPart(assembly);
     }
 }
 
@@ -108,31 +99,19 @@ namespace Volo.Abp.AspNetCore.Mvc
                 options.Conventions.Add(this);
                 options.Filters.Add(this);
             });
-            foreach (var action in context.Services.Select(service => service.ImplementationInstance).OfType<Action<IMvcBuilder>>())
-            {
-                action(mvcBuilder);
-            }
+            context.Services.Select(service => service.ImplementationInstance).OfType<Action<IMvcBuilder>>().ToList().ForEach(action => action(mvcBuilder));
         }
 
         public void Apply(ActionModel action)
         {
-            if (action.Attributes.OfType<HttpGetAttribute>().Any())
+            foreach (var parameter in action.Parameters.Where(p => p.ParameterType.IsClass && !action.Attributes.OfType<HttpGetAttribute>().Any()))
             {
-                return;
-            }
-            foreach (var parameter in action.Parameters.Where(p => p.ParameterType.IsClass))
-            {
-                parameter.BindingInfo = new BindingInfo { BindingSource = BindingSource.Body };
+                parameter.BindingInfo = new() { BindingSource = BindingSource.Body };
             }
         }
 
-        public void OnException(ExceptionContext context)
-        {
-            if (context.Exception is KeyNotFoundException)
-            {
-                context.Result = new NotFoundResult();
-            }
-        }
+        public void OnException(ExceptionContext context) =>
+            context.Result = context.Exception is KeyNotFoundException ? new NotFoundResult() : null;
     }
 }
 
@@ -148,19 +127,13 @@ namespace Volo.Abp.Localization
         public static List<Type> Get<TResource>(this Dictionary<Type, List<Type>> resources) =>
             resources.TryGetValue(typeof(TResource), out var baseTypes) ? baseTypes : resources[typeof(TResource)] = [];
 
-        public static List<Type> AddBaseTypes(this List<Type> baseTypes, params Type[] types)
-        {
-            baseTypes.AddRange(types);
-            return baseTypes;
-        }
+        public static void AddBaseTypes(this List<Type> baseTypes, params Type[] types) => baseTypes.AddRange(types);
     }
 }
 
 namespace Localization.Resources.AbpUi
 {
-    public class AbpUiResource
-    {
-    }
+    public class AbpUiResource;
 }
 
 namespace Volo.Abp.Application.Dtos
@@ -204,7 +177,7 @@ namespace Volo.Abp.Application.Services
 
     public abstract class CrudAppService<TDto, TKey, TGetListInput, TCreateUpdateInput>(DbContext dbContext)
         : ICrudAppService<TDto, TKey, TGetListInput, TCreateUpdateInput>
-        where TDto : EntityDto<TKey>
+        where TDto : class
         where TGetListInput : PagedAndSortedResultRequestDto
     {
         protected DbSet<TDto> Repository => dbContext.Set<TDto>();
@@ -214,30 +187,21 @@ namespace Volo.Abp.Application.Services
         public virtual async Task<PagedResultDto<TDto>> GetListAsync(TGetListInput input)
         {
             var query = CreateFilteredQuery(input);
-            var items = await query.OrderBy(input.Sorting ?? "Id").Skip(input.SkipCount).Take(input.MaxResultCount).ToListAsync();
-            return new PagedResultDto<TDto>(await query.LongCountAsync(), items);
+            return new(await query.LongCountAsync(), await query.OrderBy(input.Sorting ?? "Id").Skip(input.SkipCount).Take(input.MaxResultCount).ToListAsync());
         }
 
         protected virtual IQueryable<TDto> CreateFilteredQuery(TGetListInput input) => Repository;
 
-        public virtual async Task<TDto> CreateAsync(TCreateUpdateInput input)
+        public virtual Task<TDto> CreateAsync(TCreateUpdateInput input) => SaveAsync(Repository.Add(input.Adapt<TDto>()).Entity);
+
+        public virtual async Task<TDto> UpdateAsync(TKey id, TCreateUpdateInput input) => await SaveAsync(input.Adapt(await GetAsync(id)));
+
+        public virtual async Task DeleteAsync(TKey id) => await SaveAsync(Repository.Remove(await GetAsync(id)).Entity);
+
+        private async Task<TDto> SaveAsync(TDto entity)
         {
-            var entity = Repository.Add(input.Adapt<TDto>()).Entity;
             await dbContext.SaveChangesAsync();
             return entity;
-        }
-
-        public virtual async Task<TDto> UpdateAsync(TKey id, TCreateUpdateInput input)
-        {
-            var entity = input.Adapt(await GetAsync(id));
-            await dbContext.SaveChangesAsync();
-            return entity;
-        }
-
-        public virtual async Task DeleteAsync(TKey id)
-        {
-            Repository.Remove(await GetAsync(id));
-            await dbContext.SaveChangesAsync();
         }
     }
 }

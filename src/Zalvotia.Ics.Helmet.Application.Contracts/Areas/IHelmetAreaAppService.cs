@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Helmet.Areas.Dtos;
-
 namespace Zalvotia.Ics.Helmet.Areas;
 
 public interface IHelmetAreaAppService : ICrudAppService<HelmetAreaDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateHelmetAreaDto>

@@ -1,6 +1,3 @@
-using Zalvotia.Ics.Helmet.Clients.Dtos;
-using Zalvotia.Ics.Helmet.Enums;
-
 namespace Zalvotia.Ics.Helmet.Clients;
 
 public interface IHelmetClientAppService : ICrudAppService<HelmetClientDto, Guid, HelmetClientRequestDto, CreateUpdateHelmetClientDto>

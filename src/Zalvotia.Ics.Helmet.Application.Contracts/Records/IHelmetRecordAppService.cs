@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Helmet.Records.Dtos;
-
 namespace Zalvotia.Ics.Helmet.Records;
 
 public interface IHelmetRecordAppService : IReadOnlyAppService<HelmetRecordDto, Guid, PagedAndSortedResultRequestDto>

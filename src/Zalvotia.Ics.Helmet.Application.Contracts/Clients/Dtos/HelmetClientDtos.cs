@@ -1,5 +1,3 @@
-using Zalvotia.Ics.Helmet.Enums;
-
 namespace Zalvotia.Ics.Helmet.Clients.Dtos;
 
 public class HelmetClientDto : EntityDto<Guid>

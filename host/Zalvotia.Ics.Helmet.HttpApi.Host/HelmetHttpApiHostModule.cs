@@ -1,0 +1,6 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Helmet;
+
+[DependsOn(typeof(HelmetHttpApiModule))]
+public class HelmetHttpApiHostModule : AbpModule;
